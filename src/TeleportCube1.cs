@@ -1,0 +1,40 @@
+using UnityEngine;
+/// <summary>
+/// After more than 3 seconds of gaze, moves teleportCamera to the height of teleportPlace.
+/// </summary>
+public class TeleportCube1 : MonoBehaviour
+{
+    public bool onCube;
+    public float Timer;
+    public GameObject teleportCamera;
+    public GameObject teleportPlace;
+    void Start()
+    {
+
+    }
+
+    void Update()
+    {
+        if (onCube == true)
+        {
+            Timer += Time.deltaTime;
+            if (Timer > 3)
+            {
+                Timer = 0;
+                // x and z stay fixed at -60 and 68, whatever the x and z of teleportPlace are.
+                teleportCamera.transform.position = new Vector3(-60, teleportPlace.transform.position.y, 68); 
+            }
+        }
+    }
+
+    public void OnEnter()
+    {
+        onCube = true;
+    }
+
+    public void OnExit()
+    {
+        onCube = false;
+        Timer = 0;
+    }
+}
