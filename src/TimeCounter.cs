@@ -10,13 +10,14 @@ public class TimeCounter : MonoBehaviour
     {
 
         timeCounted.text = "Time: " + 0.ToString();
+        Globals.timerOn = true;
     }
 
     // Update is called once per frame
     void Update()
     {
-        // Time stays at 0 until something sets Globals.timerOn. When it is cleared, the count
-        // freezes.
+        // Counts from the room's start, when Start sets Globals.timerOn. When it is cleared, the
+        // count freezes.
         if (Globals.timerOn == true)
         {
             Timer += Time.deltaTime;
