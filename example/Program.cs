@@ -47,6 +47,7 @@ public static class Program
         Light light = Add<Light>("Light");
         light.lampSwither = new GameObject("lampSwither");
         light.lamp = new GameObject("lamp");
+        light.lamp.SetActive(false);
         Add<Lock>("Lock").teleportCamera = camera;
         Lock1 lock1 = Add<Lock1>("Lock1");
         lock1.numRow1 = new GameObject("numRow1");

@@ -24,7 +24,7 @@ public class Light : MonoBehaviour
             {
                 Timer = 0;  
                lamp.SetActive(!lamp.activeInHierarchy);
-                Globals.lightOn = !lamp.activeInHierarchy;
+                Globals.lightOn = lamp.activeInHierarchy;
             }
         }
     }

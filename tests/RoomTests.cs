@@ -49,7 +49,7 @@ public class RoomTests
     public void LightTogglesTheLampAfterThreeSecondsOfGaze()
     {
         Program.Execute("look Light 3.5");
-        Assert.False(Get<Light>().lamp.activeInHierarchy);
+        Assert.True(Get<Light>().lamp.activeInHierarchy);
         Assert.True(Globals.lightOn);
     }
 
@@ -173,7 +173,7 @@ public class RoomTests
         Assert.Equal(new Vector3(0, 0, 0), Get<Lock>().teleportCamera.transform.position);
         Assert.False(Globals.dizzy);
         Assert.Equal(new Vector3(0, 0, 0), Get<Teleport>().teleportObject.transform.position);
-        Assert.False(Get<Light>().lamp.activeInHierarchy);
+        Assert.True(Get<Light>().lamp.activeInHierarchy);
     }
 
     [Theory]
