@@ -9,7 +9,7 @@ public enum GvrErrorType {
   /// its meaning.
   /// </summary>
   ControllerCreateFailed = 2,
-  NoFrameAavilable = 3,
+  NoFrameAvailable = 3,
 
   /// <summary>
   /// These two codes sit far above the others, so they must not be renumbered to follow them.
