@@ -7,7 +7,7 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// The jobs of the room's scripts, through the room as the start builds and runs it. Globals and
+/// What the room's scripts do, through the room as the start builds and runs it. Globals and
 /// the room are shared, so each test starts from fresh ones and the tests run one at a time.
 /// </summary>
 public class RoomTests
